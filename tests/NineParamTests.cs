@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Xunit;
 
@@ -36,7 +37,7 @@ namespace Nine.Common.Tests
 			List<NineParam> list = new List<NineParam> { NineParam.Create("b", 2), NineParam.Create("c", 3), NineParam.Create("a", 1) };
 			list.Sort();
 
-			Assert.Equal("a=1 b=2 c=3", string.Join(" ", list));
+			Assert.Equal("a=1 b=2 c=3", String.Join(" ", list));
 		}
 
 		[Fact]
